@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using Duzon.Academy.Exam.Utill;
+using Duzon.Academy.Exam.Util;
 using Duzon.Framework.Windows.Interfaces;
 
 namespace DIALOG.AcademyTest
