@@ -17,6 +17,8 @@ namespace AcademyExample
         [STAThread]
         private static int Main(string[] args)
         {
+            // An error that a dialog does not catch is shown, and the dialog stays open, as under .NET on Windows.
+            Application.ThreadException += (sender, e) => MessageBox.Show(e.Exception.Message, "오류");
             Form dialog;
             switch (args.Length > 0 ? args[0] : string.Empty)
             {
@@ -40,7 +42,7 @@ namespace AcademyExample
 
         private static Form AnswerRows(string[] args)
         {
-            Form form = new Form { Text = "answers", ClientSize = new System.Drawing.Size(250, 80) };
+            Form form = new Form { Text = "answers", ClientSize = new System.Drawing.Size(260, 110) };
             FlowLayoutPanel rows = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown };
             Dictionary<string, MutipleBox> boxes = new Dictionary<string, MutipleBox>();
             foreach (int number in new[] { 1, 16, 17 })

@@ -35,7 +35,16 @@ namespace Duzon.Fuzzy.Windows.UI.Forms
 
     public static class DzSpMessageBox
     {
-        public static DialogResult Show(string text) { return MessageBox.Show(text); }
+        /// <summary>Shows a message box, then gives the keyboard back to the control that had it.</summary>
+        public static DialogResult Show(string text)
+        {
+            Control focused = null;
+            foreach (Form form in Application.OpenForms)
+                if (form.ContainsFocus) focused = form.ActiveControl ?? form;
+            DialogResult result = MessageBox.Show(text);
+            focused?.Focus();
+            return result;
+        }
     }
 }
 

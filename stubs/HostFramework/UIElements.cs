@@ -174,6 +174,11 @@ namespace Duzon.Framework.Windows.UI.Containers.OneGrid
 
     public class SpOneGrid : Control, ISupportInitialize
     {
+        public SpOneGrid()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
         public bool AllowEditing { get; set; }
         public SpBorderStyleEnum BorderStyle { get; set; }
         public object CellInfo { get; set; }
