@@ -11,7 +11,7 @@ namespace AcademyTests
         [Fact]
         public void Reads_the_settings_and_writes_the_candidate_back_keeping_the_other_lines()
         {
-            using (ScratchInstall install = new ScratchInstall("성명=", "메모=그대로"))
+            using (ScratchInstall install = new ScratchInstall())
             {
                 File.AppendAllText(install.DataFile, "메모=그대로\n");
                 string[] before = File.ReadAllLines(install.DataFile);
