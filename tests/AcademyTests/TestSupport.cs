@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Duzon.Academy.Exam.Util;
 using Microsoft.Win32;
 using Xunit;
 
@@ -20,7 +21,7 @@ namespace AcademyTests
     /// </summary>
     internal sealed class ScratchInstall : IDisposable
     {
-        public const string InstallKey = @"Software\Duzon\Digital\Install\iPlus_CPA_DS";
+        private const string InstallKey = @"Software\Duzon\Digital\Install\iPlus_CPA_DS";
         private static readonly string[] Items = { "DBPath", "AppPath" };
         private readonly object[] _Saved;
         public readonly string Root;
@@ -32,10 +33,10 @@ namespace AcademyTests
             Root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             string bin = Path.Combine(Root, "iPlus", "Bin");
             DataFolder = Path.Combine(Root, "EXAM", "DATA");
-            DataFile = Path.Combine(DataFolder, "ExamConfig.txt");
+            DataFile = Path.Combine(DataFolder, ExamConfig.FileName);
             Directory.CreateDirectory(bin);
             Directory.CreateDirectory(DataFolder);
-            IEnumerable<string> sample = File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExamConfig.txt"));
+            IEnumerable<string> sample = File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ExamConfig.FileName));
             File.WriteAllLines(DataFile, sample.Select(line => lines.FirstOrDefault(l => l.Split('=')[0] == line.Split('=')[0]) ?? line));
 
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(InstallKey))
@@ -55,10 +56,10 @@ namespace AcademyTests
 
         public void Dispose()
         {
-            DeleteValues();
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(InstallKey))
                 for (int i = 0; i < Items.Length; i++)
-                    if (_Saved[i] != null) key.SetValue(Items[i], _Saved[i]);
+                    if (_Saved[i] == null) key.DeleteValue(Items[i], false);
+                    else key.SetValue(Items[i], _Saved[i]);
             Directory.Delete(Root, true);
         }
     }
