@@ -76,9 +76,9 @@ namespace DIALOG.AcademyTest
                 case "2": _CB_MUTIPLE2.Checked = true; break;
                 case "3": _CB_MUTIPLE3.Checked = true; break;
                 case "4": _CB_MUTIPLE4.Checked = true; break;
-                // Any value other than "1" to "4", including null, leaves the buttons unchanged
-                // and stores an empty Answer.
-                default: rtnValue = string.Empty; break;
+                // Any value other than "1" to "4", including null, clears the buttons and stores an
+                // empty Answer.
+                default: _CB_MUTIPLE1.Checked = _CB_MUTIPLE2.Checked = _CB_MUTIPLE3.Checked = _CB_MUTIPLE4.Checked = false; rtnValue = string.Empty; break;
             }
             IsSetting = false;
             return rtnValue;

@@ -53,8 +53,8 @@ namespace DIALOG.AcademyTest {
                 string path_db = path + @"\..\..\EXAM\DATA"; path_db = Path.GetFullPath(path_db);
                 _ExamConfig = new Duzon.Academy.Exam.Util.ExamConfig(path_db);
                 EndTask("SDB_Server");
-                // Kill returns before the server has exited. The pause gives it time to release
-                // its handles on the data folder, so the deletes below do not hit locked files.
+                // EndTask returns once the server has exited and let go of the data folder, so the
+                // deletes below do not hit locked files; the pause is a further margin.
                 System.Threading.Thread.Sleep(2000);
                 //폴더비우기
                 DeleteAllFiles(path_db);
@@ -80,13 +80,15 @@ namespace DIALOG.AcademyTest {
 
         #region 프로그램 종료 관련
         /// <summary>
-        /// Kills every process with this name. If none is running, nothing happens.
+        /// Kills every process with this name and waits for each to exit. If none is running, nothing happens.
         /// </summary>
         public void EndTask(string processName) {
             Process[] process = Process.GetProcessesByName(processName);
             for(int i = 0; i < process.Length; i++) {
-                Process temp = process[i];
-                temp.Kill();
+                using(Process temp = process[i]) {
+                    temp.Kill();
+                    temp.WaitForExit();
+                }
             }
         }
 

@@ -26,8 +26,8 @@ namespace AcademyTests
                 box.Answer = "3";
                 Assert.True(third.Checked);
                 Assert.Equal("3", box.Answer);
-                box.Answer = "7";
-                Assert.True(third.Checked);
+                box.Answer = null;
+                Assert.False(third.Checked);
                 Assert.Equal("", box.Answer);
                 Assert.Empty(reports);
 
