@@ -19,7 +19,7 @@ namespace DIALOG.AcademyTest {
         private Duzon.Fuzzy.Windows.UI.UIElements.DzSpLabel DzSpLabel26;
         private Duzon.Framework.Windows.UI.Containers.OneGrid.SpOneGrid oneGrid1;
         private System.Windows.Forms.Panel _Panel_주관식;
-        private Duzon.Fuzzy.Windows.UI.UIElements.DzSpButton _BT_Backup;
+        private Duzon.Fuzzy.Windows.UI.UIElements.DzSpButton _BT_No;
         private Duzon.Fuzzy.Windows.UI.UIElements.DzSpLabel dzSpLabel10;
         private Duzon.Fuzzy.Windows.UI.UIElements.DzSpLabel dzSpLabel2;
         private Duzon.Fuzzy.Windows.UI.UIElements.DzSpLabel dzSpLabel3;
@@ -64,9 +64,9 @@ namespace DIALOG.AcademyTest {
         }
 
         /// <summary>
-        /// "No" handler, also reached by Enter through AcceptButton. It cancels.
+        /// Enter reaches it too, through AcceptButton. It cancels.
         /// </summary>
-        private void _BT_OK(object sender, Duzon.Framework.Windows.Interfaces.DzMouseEventArgs e) {
+        private void _BT_No_Click(object sender, Duzon.Framework.Windows.Interfaces.DzMouseEventArgs e) {
             this.DialogResult = DialogResult.Cancel;
             this.Close();
         }
@@ -122,7 +122,7 @@ namespace DIALOG.AcademyTest {
             this.DzSpLabel26 = new Duzon.Fuzzy.Windows.UI.UIElements.DzSpLabel();
             this.oneGrid1 = new Duzon.Framework.Windows.UI.Containers.OneGrid.SpOneGrid();
             this._Panel_주관식 = new System.Windows.Forms.Panel();
-            this._BT_Backup = new Duzon.Fuzzy.Windows.UI.UIElements.DzSpButton();
+            this._BT_No = new Duzon.Fuzzy.Windows.UI.UIElements.DzSpButton();
             this.dzSpLabel10 = new Duzon.Fuzzy.Windows.UI.UIElements.DzSpLabel();
             this.dzSpLabel2 = new Duzon.Fuzzy.Windows.UI.UIElements.DzSpLabel();
             this.dzSpLabel3 = new Duzon.Fuzzy.Windows.UI.UIElements.DzSpLabel();
@@ -140,7 +140,7 @@ namespace DIALOG.AcademyTest {
             this.panel_비즈니스버튼영역.BackColor = System.Drawing.Color.WhiteSmoke;
             this.panel_비즈니스버튼영역.Controls.Add(this.dzSpButton1);
             this.panel_비즈니스버튼영역.Controls.Add(this._Panel_주관식);
-            this.panel_비즈니스버튼영역.Controls.Add(this._BT_Backup);
+            this.panel_비즈니스버튼영역.Controls.Add(this._BT_No);
             this.panel_비즈니스버튼영역.Location = new System.Drawing.Point(2, 142);
             this.panel_비즈니스버튼영역.Size = new System.Drawing.Size(521, 41);
             // 
@@ -184,22 +184,22 @@ namespace DIALOG.AcademyTest {
             this._Panel_주관식.TabIndex = 24;
             this._Panel_주관식.Visible = false;
             // 
-            // _BT_Backup
+            // _BT_No
             // 
-            this._BT_Backup.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this._BT_Backup.BackColor = System.Drawing.Color.Transparent;
-            this._BT_Backup.Focusable = false;
-            this._BT_Backup.ForeColor = System.Drawing.Color.Black;
-            this._BT_Backup.GuideKey = null;
-            this._BT_Backup.Location = new System.Drawing.Point(262, 9);
-            this._BT_Backup.MenuItems = new string[0];
-            this._BT_Backup.Name = "_BT_Backup";
-            this._BT_Backup.Size = new System.Drawing.Size(65, 22);
-            this._BT_Backup.TabIndex = 25;
-            this._BT_Backup.Text = "아니오";
-            this._BT_Backup.TextKey = "";
-            this._BT_Backup.UseVisualStyleBackColor = true;
-            this._BT_Backup.Click += new Duzon.Framework.Windows.Interfaces.DzMouseEventHandler(this._BT_OK);
+            this._BT_No.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this._BT_No.BackColor = System.Drawing.Color.Transparent;
+            this._BT_No.Focusable = false;
+            this._BT_No.ForeColor = System.Drawing.Color.Black;
+            this._BT_No.GuideKey = null;
+            this._BT_No.Location = new System.Drawing.Point(262, 9);
+            this._BT_No.MenuItems = new string[0];
+            this._BT_No.Name = "_BT_No";
+            this._BT_No.Size = new System.Drawing.Size(65, 22);
+            this._BT_No.TabIndex = 25;
+            this._BT_No.Text = "아니오";
+            this._BT_No.TextKey = "";
+            this._BT_No.UseVisualStyleBackColor = true;
+            this._BT_No.Click += new Duzon.Framework.Windows.Interfaces.DzMouseEventHandler(this._BT_No_Click);
             // 
             // dzSpLabel10
             // 
@@ -322,7 +322,7 @@ namespace DIALOG.AcademyTest {
             // 
             // TestMain_비대면_최종확인_dlg
             // 
-            this.AcceptButton = this._BT_Backup;
+            this.AcceptButton = this._BT_No;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(525, 185);
             this.Controls.Add(this.dzSpLabel5);
@@ -344,7 +344,7 @@ namespace DIALOG.AcademyTest {
             ((System.ComponentModel.ISupportInitialize)(this.oneGrid1)).EndInit();
             this._Panel_주관식.ResumeLayout(false);
             this.ResumeLayout(false);
-            this._BT_Backup.Focus();
+            this._BT_No.Focus();
         }
     }
 }
