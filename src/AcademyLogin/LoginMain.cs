@@ -471,9 +471,9 @@ namespace DIALOG.AcademyLogin
                     return;
 
                 User32.ReleaseCapture();
-                // Releasing the mouse capture and sending message 161 with 2 lets the window be
-                // dragged by the picture, since the picture fills the whole form.
-                User32.SendMessage(Handle, 161, 2, IntPtr.Zero);
+                // Releasing the mouse capture and sending WM_NCLBUTTONDOWN with HTCAPTION lets the
+                // window be dragged by the picture, since the picture fills the whole form.
+                User32.SendMessage(Handle, User32.WM_NCLBUTTONDOWN, User32.HTCAPTION, IntPtr.Zero);
             }
             catch
             {

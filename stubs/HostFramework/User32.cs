@@ -9,8 +9,8 @@ namespace Duzon.Framework.Win32
 {
     public static class User32
     {
-        private const int WM_NCLBUTTONDOWN = 161;
-        private const int HTCAPTION = 2;
+        public const int WM_NCLBUTTONDOWN = 161;
+        public const int HTCAPTION = 2;
 
         public static bool ReleaseCapture()
         {
