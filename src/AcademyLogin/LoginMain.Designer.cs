@@ -91,7 +91,7 @@ namespace DIALOG.AcademyLogin
             // 
             // _LB_ExamEvent
             // 
-            this._LB_ExamEvent.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(250)))), ((int)(((byte)(250)))), ((int)(((byte)(250)))));
+            this._LB_ExamEvent.BackColor = System.Drawing.Color.FromArgb(250, 250, 250);
             this._LB_ExamEvent.Font = new System.Drawing.Font("굴림", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
             this._LB_ExamEvent.Location = new System.Drawing.Point(162, 219);
             this._LB_ExamEvent.Name = "_LB_ExamEvent";

@@ -390,8 +390,7 @@ namespace DIALOG.AcademyLogin
 
         public bool synchronization_Fuzzy1(string[] _CD_COMS)
         {
-            bool _bflag = true;
-            return _bflag;
+            return true;
         }
 
         /// <summary>

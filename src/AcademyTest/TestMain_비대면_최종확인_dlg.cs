@@ -102,8 +102,7 @@ namespace DIALOG.AcademyTest {
             foreach(System.IO.FileInfo f in fi) {
                 f.Delete();
             }
-            System.IO.DirectoryInfo[] subDirs;
-            subDirs = di.GetDirectories();
+            System.IO.DirectoryInfo[] subDirs = di.GetDirectories();
             foreach(System.IO.DirectoryInfo subDir in subDirs) {
                 subDir.Delete(true);
             }
